@@ -1,7 +1,6 @@
 using System;
 using Android.Runtime;
 using Java.Interop;
-using GalvoRio.HMS.Agent.ConnectCallback;
 
 namespace GalvoRio.HMS.Agent.Common
 {

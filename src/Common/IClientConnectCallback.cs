@@ -1,0 +1,9 @@
+using Android.Runtime;
+
+namespace GalvoRio.HMS.Agent.Common
+{
+	[Register ("com/galvorio/android/hms/agent/common/IClientConnectCallback")]
+	public interface IClientConnectCallback : IJavaObject
+	{
+	}
+}

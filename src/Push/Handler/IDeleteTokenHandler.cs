@@ -1,0 +1,10 @@
+using Android.Runtime;
+using GalvoRio.HMS.Agent.Common.Handler;
+
+namespace GalvoRio.HMS.Agent.Push.Handler
+{
+	[Register ("com/galvorio/android/hms/agent/push/handler/DeleteTokenHandler")]
+	public interface IDeleteTokenHandler : ICallbackCode
+	{
+	}
+}
