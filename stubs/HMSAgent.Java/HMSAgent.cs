@@ -86,10 +86,9 @@ namespace HMSAgentJava
 		public static void CheckUpdate (StandInActivity activity, object handler)
 		{
 			int rst;
-			activity ??= ActivityMgr.INST.GetLastActivity ();
 			if (application == null)
 				rst = AgentResultCode.HMSAGENT_NO_INIT;
-			else if (activity == null)
+			else if ((activity ??= ActivityMgr.INST.GetLastActivity ()) == null)
 				rst = AgentResultCode.NO_ACTIVITY_FOR_USE;
 			else if ((rst = ConnectCode ()) == 0)
 				rst = Client (rst).CheckUpdate (activity);
