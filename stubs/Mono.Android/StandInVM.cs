@@ -187,7 +187,7 @@ namespace Java.Interop
 		static Type JavaType (string name)
 		{
 			if (javaTypes == null || !javaTypes.ContainsKey (name)) {
-				javaTypes = new Dictionary<string, Type> { ["java/lang/Object"] = typeof (object), ["java/lang/String"] = typeof (string) };
+				javaTypes = new [] { typeof (object), typeof (string) }.ToDictionary (JavaName);
 				foreach (Assembly assembly in JavaAssemblies ())
 					foreach (Type type in assembly.GetTypes ())
 						if (type.GetCustomAttribute<StandInClassAttribute> () is StandInClassAttribute java)
