@@ -128,18 +128,24 @@ namespace GalvoRio.HMS.Agent.Common
 
             /// <summary>
             /// Shared by all five log methods: both strings become local references and are deleted
-            /// after the call; if the call throws, they are left for the JNI frame to release.
+            /// after the call, even if the call throws.
             /// </summary>
             private unsafe void CallWithTwoStrings(IntPtr methodId, string p0, string p1)
             {
                 IntPtr nativeTag = JNIEnv.NewString(p0);
                 IntPtr nativeMessage = JNIEnv.NewString(p1);
-                JValue* arguments = stackalloc JValue[2];
-                arguments[0] = new JValue(nativeTag);
-                arguments[1] = new JValue(nativeMessage);
-                JNIEnv.CallVoidMethod(Handle, methodId, arguments);
-                JNIEnv.DeleteLocalRef(nativeTag);
-                JNIEnv.DeleteLocalRef(nativeMessage);
+                try
+                {
+                    JValue* arguments = stackalloc JValue[2];
+                    arguments[0] = new JValue(nativeTag);
+                    arguments[1] = new JValue(nativeMessage);
+                    JNIEnv.CallVoidMethod(Handle, methodId, arguments);
+                }
+                finally
+                {
+                    JNIEnv.DeleteLocalRef(nativeTag);
+                    JNIEnv.DeleteLocalRef(nativeMessage);
+                }
             }
 
             private static Delegate GetLogD_Ljava_lang_String_Ljava_lang_String_Handler()
