@@ -63,7 +63,7 @@ mgr.Release ();
 Console.WriteLine ("released; last activity: " + Activities.Name (mgr.LastActivity));
 
 new CallbackCodeRunnable (new Handler ("CallbackCodeRunnable(0).run"), 0).Run ();
-new CallbackResultRunnable (new ResultCallback (), -1005, new Java.Lang.Object ()).Run ();
+new CallbackResultRunnable (new ResultCallback (), HMSAgent.AgentResultCode.OnActivityResultError, new Java.Lang.Object ()).Run ();
 
 foreach (Java.Lang.Object peer in new Java.Lang.Object [] { new EmptyConnectCallback ("unused: "), new HMSAgent.Push (), new HMSAgentLog () })
 	Console.WriteLine ("new " + peer.GetType ().Name + ": a Java " + JNIEnv.GetClassNameFromInstance (peer.Handle));
